@@ -31,11 +31,9 @@ public class Game : MonoBehaviour
 				yield return new WaitForSeconds (duration);
 		}
 		
-		void Start () 
+		IEnumerator Start () 
 		{
-				// Calling the coroutine method directly only builds the iterator and does not
-				// wait; the state change runs at once.
-				Delay (4);
+				yield return StartCoroutine (Delay (4));
 		
 				ChangeState (GameState.GS_MainMenu);
 

@@ -166,9 +166,9 @@ public class PuzzleGame : MonoBehaviour
         // unchanged.
         if (index < currentTestPuzzles.Length)
         {
-		currentPuzzle = index;
+		this.currentPuzzle = index;
 		// This local hides the currentPuzzle field; the field was already set to the index.
-		Puzzle currentPuzzle = currentTestPuzzles[currentPuzzle];
+		Puzzle currentPuzzle = currentTestPuzzles[this.currentPuzzle];
 		puzzleView.DisplayPuzzle (currentPuzzle);
 		DisplayPuzzleNumber ();
 		}
