@@ -38,6 +38,7 @@ public static class Scenes
 	private static void Game()
 	{
 		Game game = Make<Game>("Game", null);
+		game.gameObject.AddComponent<ShowFPS>();
 		game.FakeSplash = Make("FakeSplash", game.gameObject);
 	}
 

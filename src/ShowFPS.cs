@@ -6,10 +6,9 @@ using UnityEngine;
 public class ShowFPS : MonoBehaviour 
 {	
 	/// <summary>
-	/// Used as fractions of the screen size when the text is placed, so 20 and Screen.height-10 put
-	/// the text far off screen.
+	/// Used as fractions of the screen size when the text is placed: near the top-left corner.
 	/// </summary>
-	public Vector2 relativePixelOffset = new Vector2(20.0f, Screen.height-10);
+	public Vector2 relativePixelOffset = new Vector2(0.02f, 0.98f);
 	public float updateInterval = 1.0f;
 	
 	public ShowFPS()
