@@ -67,7 +67,7 @@ public static class Player
 				break;
 			case "pinch/1" when !float.IsNaN(numbers[0]):
 				Vector2 centre = new Vector2(Screen.width / 2, Screen.height / 2);
-				Vector2 apart = new Vector2(Screen.width / 8, 0);
+				Vector2 apart = new Vector2(Screen.width / 8 + Math.Max(0, -numbers[0] / 2), 0);
 				Vector2 spread = new Vector2(numbers[0] / 2, 0);
 				Host.Frame(new[] { Finger(0, TouchPhase.Began, centre - apart, Vector2.zero), Finger(1, TouchPhase.Began, centre + apart, Vector2.zero) });
 				Host.Frame(new[] { Finger(0, TouchPhase.Moved, centre - apart - spread, -spread), Finger(1, TouchPhase.Moved, centre + apart + spread, spread) });
@@ -99,6 +99,9 @@ public static class Player
 				Console.WriteLine("Unknown command: " + command.Trim() + " (commands: click NAME, press NAME, swipe X0 Y0 X1 Y1, pinch D, back, focus, wait SECONDS, show, quit)");
 				break;
 		}
+		// A scene loaded at the end of the last frame starts its scripts in one more.
+		if (Host.levelLoaded && !Host.quit)
+			Host.Frame();
 	}
 
 	private static Touch Finger(int id, TouchPhase phase, Vector2 position, Vector2 delta)
@@ -174,6 +177,8 @@ public static class Player
 			Vector2 point = new Vector2(Screen.width / 2f + p.x * Screen.height / 2f, Screen.height / 2f + p.y * Screen.height / 2f);
 			parts.Add("texture " + (renderer.material.mainTexture == null ? "none" : renderer.material.mainTexture.name) + " offset " + renderer.material.mainTextureOffset + " at " + point);
 		}
+		else if (go.transform.localPosition.x != 0 || go.transform.localPosition.y != 0)
+			parts.Add("moved " + (Vector2)go.transform.localPosition);
 		AudioSource audio = go.GetComponent<AudioSource>();
 		if (audio != null && audio.isPlaying)
 			parts.Add("plays " + audio.clip.name);

@@ -15,6 +15,12 @@ public static class Scenes
 			case "MainMenu":
 				MainMenu();
 				break;
+			case "BookView":
+				BookView();
+				break;
+			case "MovieView":
+				MovieView();
+				break;
 			default:
 				Debug.Log("The scene " + level + " isn't there");
 				break;
@@ -53,5 +59,48 @@ public static class Scenes
 		menu.puzzleGameButton = Make("PuzzleGameButton", menu.gameMenuView);
 		menu.eliminateGameButton = Make("EliminateGameButton", menu.gameMenuView);
 		menu.gameMenuBackButton = Make("GameMenuBackButton", menu.gameMenuView);
+	}
+
+	/// <summary>
+	/// Two books, of five and three pages; the page art is in Data/Resources/Books.
+	/// </summary>
+	private static void BookView()
+	{
+		GameObject root = Make("Root", null);
+		UIRoot uiRoot = root.AddComponent<UIRoot>();
+		BookView view = Make<BookView>("BookView", root);
+		view.books = view.gameObject.AddComponent<BookList>();
+		view.books.books = new[]
+		{
+			new Book { path = "Books/1/", pages = new string[5] },
+			new Book { path = "Books/2/", pages = new string[3] },
+		};
+		view.bookList = Make("BookList", view.gameObject);
+		view.booksButtons = new[] { Make("BooksButton1", view.bookList), Make("BooksButton2", view.bookList) };
+		view.quitButton = Make("QuitButton", view.bookList);
+		view.pageView = Make("PageView", view.gameObject);
+		TextureDisplay display = Make<TextureDisplay>("PageTexture", view.pageView);
+		view.pageTexture = display;
+		display.root = uiRoot;
+		display.image = Make<UITexture>("Image", display.gameObject);
+		display.stretch = display.image.gameObject.AddComponent<UIStretch>();
+		view.prePageButton = Make("PrePageButton", view.pageView);
+		view.nextPageButton = Make("NextPageButton", view.pageView);
+		view.backButton = Make("BackButton", view.pageView);
+		view.zoomIn = display.zoomInButton = Make("ZoomIn", view.pageView);
+		view.zoomOut = display.zoomOutButton = Make("ZoomOut", view.pageView);
+		view.weiboButton = Make("WeiboButton", view.pageView);
+		view.tencentButton = Make("TencentButton", view.pageView);
+		view.pageNumber = Make<UILabel>("PageNumber", view.pageView);
+		view.pageNumberBar = Make<UISlider>("PageNumberBar", view.pageView);
+	}
+
+	private static void MovieView()
+	{
+		MovieView view = Make<MovieView>("MovieView", null);
+		view.movies = view.gameObject.AddComponent<MovieList>();
+		view.movies.movies = new[] { "TrainHistory.mp4", "HighSpeedRail.mp4", "StationTour.mp4" };
+		view.movieButtons = new[] { Make("MovieButton1", view.gameObject), Make("MovieButton2", view.gameObject), Make("MovieButton3", view.gameObject) };
+		view.quitButton = Make("QuitButton", view.gameObject);
 	}
 }

@@ -19,14 +19,15 @@ public abstract class Run : IDisposable
 	}
 
 	/// <summary>
-	/// Runs the commands and returns what they printed.
+	/// Runs the commands and returns what was printed since the last call.
 	/// </summary>
 	protected string Do(params string[] commands)
 	{
-		output.GetStringBuilder().Clear();
 		foreach (string command in commands)
 			Player.Run(command);
-		return output.ToString();
+		string printed = output.ToString();
+		output.GetStringBuilder().Clear();
+		return printed;
 	}
 
 	/// <summary>

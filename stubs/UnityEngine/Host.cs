@@ -91,6 +91,11 @@ namespace UnityEngine
 		public static Action<string> sceneBuilder;
 
 		/// <summary>
+		/// True when the last frame ended by loading a scene, whose scripts start in the next one.
+		/// </summary>
+		public static bool levelLoaded { get; private set; }
+
+		/// <summary>
 		/// True once Application.Quit has taken effect at the end of a frame.
 		/// </summary>
 		public static bool quit { get; private set; }
@@ -215,6 +220,7 @@ namespace UnityEngine
 				foreach (Object obj in queue)
 					DestroyNow(obj);
 			}
+			levelLoaded = levelToLoad != null;
 			if (levelToLoad != null)
 			{
 				string level = levelToLoad;
