@@ -21,6 +21,9 @@ public static class Scenes
 			case "MovieView":
 				MovieView();
 				break;
+			case "Puzzle":
+				Puzzle();
+				break;
 			default:
 				Debug.Log("The scene " + level + " isn't there");
 				break;
@@ -102,5 +105,50 @@ public static class Scenes
 		view.movies.movies = new[] { "TrainHistory.mp4", "HighSpeedRail.mp4", "StationTour.mp4" };
 		view.movieButtons = new[] { Make("MovieButton1", view.gameObject), Make("MovieButton2", view.gameObject), Make("MovieButton3", view.gameObject) };
 		view.quitButton = Make("QuitButton", view.gameObject);
+	}
+
+	/// <summary>
+	/// Twenty level buttons; the questions come from PuzzleDatabase.
+	/// </summary>
+	private static void Puzzle()
+	{
+		PuzzleGame game = Make<PuzzleGame>("PuzzleGame", null);
+		game.puzzleLevels = game.gameObject.AddComponent<PuzzleDatabase>();
+		game.puzzleView = game.gameObject.AddComponent<PuzzleView>();
+		game.puzzleView.puzzleGame = game;
+
+		game.levelSelectingGameObject = Make("LevelSelectingGameObject", game.gameObject);
+		game.levelButtons = new GameObject[20];
+		for (int i = 0; i < game.levelButtons.Length; i++)
+			game.levelButtons[i] = Make<UIImageButton>("LevelButton" + (i + 1), game.levelSelectingGameObject).gameObject;
+		game.quitButton = Make("QuitGame", game.levelSelectingGameObject);
+
+		game.playingGameObject = Make("PlayingGameObject", game.gameObject, false);
+		game.puzzleView.questionString = Make<UILabel>("QuestionString", game.playingGameObject);
+		game.puzzleView.answerButtons = new UIButton[4];
+		game.puzzleView.answerLabels = new UILabel[4];
+		for (int i = 0; i < 4; i++)
+		{
+			game.puzzleView.answerButtons[i] = Make<UIButton>("AnswerButton" + (i + 1), game.playingGameObject);
+			game.puzzleView.answerLabels[i] = Make<UILabel>("AnswerLabel" + (i + 1), game.puzzleView.answerButtons[i].gameObject);
+		}
+		game.playingTimeLabel = Make<UILabel>("PlayingTimeLabel", game.playingGameObject);
+		game.playingTimeBar = Make<UISlider>("PlayingTimeBar", game.playingGameObject);
+		game.puzzleNumber = Make<UILabel>("PuzzleNumber", game.playingGameObject);
+
+		game.pausingGameObject = Make("PausingGameObject", game.gameObject, false);
+		game.continueButton = Make("ContinueButton", game.pausingGameObject);
+
+		game.resultingGameObject = Make("ResultingGameObject", game.gameObject, false);
+		game.passTest = Make("PassTest", game.resultingGameObject);
+		game.passLabel = Make<UILabel>("PassLabel", game.passTest);
+		game.failedTest = Make("FailedTest", game.resultingGameObject);
+		Make<UILabel>("FailTestHint1", game.failedTest);
+		Make<UILabel>("FailTestHint2", game.failedTest);
+		game.backToLevelSelectingButtons = new[]
+		{
+			Make("BackToLevelSelectingButton", game.pausingGameObject),
+			Make("BackToLevelSelectingButton", game.resultingGameObject),
+		};
 	}
 }
