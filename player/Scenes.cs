@@ -24,6 +24,9 @@ public static class Scenes
 			case "Puzzle":
 				Puzzle();
 				break;
+			case "Eliminate":
+				Eliminate();
+				break;
 			default:
 				Debug.Log("The scene " + level + " isn't there");
 				break;
@@ -150,5 +153,143 @@ public static class Scenes
 			Make("BackToLevelSelectingButton", game.pausingGameObject),
 			Make("BackToLevelSelectingButton", game.resultingGameObject),
 		};
+	}
+
+	private static Texture2D Art(string name)
+	{
+		return new Texture2D(64, 64) { name = name };
+	}
+
+	private static MeshRenderer Renderer(string name, GameObject parent, Texture texture)
+	{
+		MeshRenderer renderer = Make<MeshRenderer>(name, parent);
+		renderer.material.mainTexture = texture;
+		return renderer;
+	}
+
+	/// <summary>
+	/// Three trains, fifteen stages in five groups (the last with no time limit), the board with
+	/// five tile prefabs, and blank art.
+	/// </summary>
+	private static void Eliminate()
+	{
+		EliminateGame game = Make<EliminateGame>("EliminateGame", null);
+		game.eliminateLevels = game.gameObject.AddComponent<EliminateDatabase>();
+		game.eliminateLevels.trainConfigs = new[]
+		{
+			new EliminateDatabase.TrainConfig { sprite = "Train1", price = 0, updateMaxSpeedPrice = 50000, updateAccelerationPrice = 50000, normalMaxSpeed = 3, updateMaxSpeed = 4, normalAcceleration = 0.6f, updateAcceleration = 0.8f },
+			new EliminateDatabase.TrainConfig { sprite = "Train2", price = 200000, updateMaxSpeedPrice = 80000, updateAccelerationPrice = 80000, normalMaxSpeed = 4, updateMaxSpeed = 5, normalAcceleration = 0.8f, updateAcceleration = 1.0f },
+			new EliminateDatabase.TrainConfig { sprite = "Train3", price = 500000, updateMaxSpeedPrice = 120000, updateAccelerationPrice = 120000, normalMaxSpeed = 5, updateMaxSpeed = 6.5f, normalAcceleration = 1.0f, updateAcceleration = 1.3f },
+		};
+		game.eliminateLevels.eliminateLevels = new EliminateLevel[15];
+		for (int i = 0; i < 15; i++)
+			game.eliminateLevels.eliminateLevels[i] = new EliminateLevel { passLevelDistance = 2 + 2 * i, timeout = i == 14 ? 0 : 60 + 10 * i };
+		game.gameObject.AddComponent<AudioSource>();
+		game.music = new AudioClip[6];
+		for (int i = 0; i < 6; i++)
+			game.music[i] = new AudioClip { name = "Music" + (i + 1) };
+		game.bg1 = new Texture2D[5];
+		game.bg2 = new Texture2D[5];
+		game.bg3 = new Texture2D[5];
+		game.bg4 = new Texture2D[5];
+		for (int i = 0; i < 5; i++)
+		{
+			game.bg1[i] = Art("Group" + (i + 1) + "Background1");
+			game.bg2[i] = Art("Group" + (i + 1) + "Background2");
+			game.bg3[i] = Art("Group" + (i + 1) + "Background3");
+			game.bg4[i] = Art("Group" + (i + 1) + "Background4");
+		}
+		game.trainInGame = new[] { Art("Train1InGame"), Art("Train2InGame"), Art("Train3InGame") };
+
+		GameObject select = game.levelSelectingGameObject = Make("LevelSelectingGameObject", game.gameObject);
+		game.trainSprite = Make<UISprite>("TrainSprite", select);
+		game.moneyLabel = Make<UILabel>("MoneyLabel", select);
+		game.buyTrainButton = Make<UIImageButton>("BuyTrainButton", select).gameObject;
+		Make("Coin", game.buyTrainButton);
+		game.buyTrainPriceLabel = Make<UILabel>("BuyTrainPriceLabel", game.buyTrainButton);
+		game.updateMaxSpeedButton = Make<UIImageButton>("UpdateMaxSpeedButton", select).gameObject;
+		game.updateMaxSpeedPriceLabel = UpgradeParts(game.updateMaxSpeedButton, "UpdateMaxSpeedPrice");
+		game.updateAccelerationButton = Make<UIImageButton>("UpdateAccelerationButton", select).gameObject;
+		game.updateAccelerationPriceLabel = UpgradeParts(game.updateAccelerationButton, "UpdateAccelerationPrice");
+		game.alreadyOwned = Make("AlreadyOwned", select);
+		game.preTrainButton = Make("PreTrainButton", select);
+		game.nextTrainButton = Make("NextTrainButton", select);
+		game.levelGroupsGameObject = Make("LevelGroupsGameObject", select);
+		game.levelGroups = new GameObject[5];
+		game.levelButtons = new GameObject[15];
+		for (int i = 0; i < 15; i++)
+		{
+			if (i % 3 == 0)
+				game.levelGroups[i / 3] = Make("LevelGroup" + (i / 3 + 1), game.levelGroupsGameObject);
+			game.levelButtons[i] = Make<UIImageButton>("LevelButton" + (i + 1), game.levelGroups[i / 3]).gameObject;
+			Make<UILabel>("Label", game.levelButtons[i]).text = (i + 1).ToString();
+		}
+		game.preLevelGroupButton = Make("PreLevelGroupButton", game.levelGroupsGameObject);
+		game.nextLevelGroupButton = Make("NextLevelGroupButton", game.levelGroupsGameObject);
+		game.helpButton = Make("HelpButton", select);
+		game.quitButton = Make("QuitButton", select);
+
+		game.confirmLevelGameObject = Make("ConfirmLevelGameObject", game.gameObject, false);
+		game.confirmDistanceLabel = Make<UILabel>("ConfirmDistanceLabel", game.confirmLevelGameObject);
+		game.confirmTimeLabel = Make<UILabel>("ConfirmTimeLabel", game.confirmLevelGameObject);
+		game.confirmOK = Make("ConfirmOK", game.confirmLevelGameObject);
+
+		game.playingGameObject = Make("PlayingGameObject", game.gameObject, false);
+		game.distanceLabel = Make<UILabel>("DistanceLabel", game.playingGameObject);
+		game.speedLabel = Make<UILabel>("SpeedLabel", game.playingGameObject);
+		game.playingTimeLabel = Make<UILabel>("PlayingTimeLabel", game.playingGameObject);
+
+		game.pausingGameObject = Make("PausingGameObject", game.gameObject, false);
+		game.continueButton = Make("ContinueButton", game.pausingGameObject);
+
+		game.resultingGameObject = Make("ResultingGameObject", game.gameObject, false);
+		game.passTest = Make("PassGroup", game.resultingGameObject);
+		game.tencentButton = Make("ButtonTencent", game.passTest);
+		game.weiboButton = Make("ButtonWeibo", game.passTest);
+		game.failedTest = Make("FailedTest", game.resultingGameObject);
+		game.resultTimeUsed = Make<UILabel>("ResultTimeUsed", game.resultingGameObject);
+		game.resultMoneyReward = Make<UILabel>("ResultMoneyReward", game.resultingGameObject);
+		game.resultDistanceCovered = Make<UILabel>("ResultDistanceCovered", game.resultingGameObject);
+		game.resultPass = Make<UILabel>("ResultPass", game.resultingGameObject);
+
+		game.helpGameObject = Make("HelpGameObject", game.gameObject, false);
+		game.backToLevelSelectingButtons = new[]
+		{
+			Make("BackToLevelSelectingButton", game.confirmLevelGameObject),
+			Make("BackToLevelSelectingButton", game.pausingGameObject),
+			Make("BackToLevelSelectingButton", game.resultingGameObject),
+			Make("BackToLevelSelectingButton", game.helpGameObject),
+		};
+
+		EliminateView view = game.eliminateView = Make<EliminateView>("EliminateView", null);
+		game.goEliminateView = view.gameObject;
+		view.eliminateGame = game;
+		view.gameObject.AddComponent<AudioSource>();
+		view.eliminateSound = new AudioClip { name = "Eliminate" };
+		Train train = view.train = Make<Train>("Train", view.gameObject);
+		train.gameObject.AddComponent<MeshRenderer>();
+		train.background1 = Renderer("Background1", view.gameObject, null);
+		train.background2 = Renderer("Background2", view.gameObject, null);
+		train.background3 = Renderer("Background3", view.gameObject, null);
+		train.background4 = Renderer("Background4", view.gameObject, null);
+		view.icos = new EliminateIco[EliminateView.ICO_TYPE_COUNT];
+		for (int i = 0; i < view.icos.Length; i++)
+		{
+			MeshRenderer tile = Renderer("Ico" + (i + 1), null, Art("Ico" + (i + 1)));
+			view.icos[i] = tile.gameObject.AddComponent<EliminateIco>();
+			Host.MakePrefab(tile.gameObject);
+		}
+	}
+
+	/// <summary>
+	/// An upgrade button's parts; gives its price label.
+	/// </summary>
+	private static UILabel UpgradeParts(GameObject button, string priceName)
+	{
+		Make("Coin", button);
+		UILabel price = Make<UILabel>(priceName, button);
+		Make("Tool", button);
+		Make("Upgraded", button);
+		return price;
 	}
 }

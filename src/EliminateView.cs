@@ -439,6 +439,12 @@ public class EliminateView : MonoBehaviour
 				}
 			}
 		}
+
+		// A replaced tile can make a new line with tiles already checked, so check once more.
+		if(CanEliminate())
+		{
+			ReplaceMap();
+		}
 	}
 
 	// 玩家可以消除
