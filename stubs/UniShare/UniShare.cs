@@ -23,9 +23,7 @@ namespace UniShare
 
 	public class ResponseResult
 	{
-		public PlatformType platformType;
 		public ReturnType returnType;
-		public string description = string.Empty;
 	}
 
 	public delegate void OauthCallBack(PlatformType platformType, bool success);
@@ -55,7 +53,7 @@ namespace UniShare
 
 		public void ShareWithImage(string text, string imagePath, float latitude, float longitude, string url)
 		{
-			ResponseResult result = new ResponseResult { platformType = platform };
+			ResponseResult result = new ResponseResult();
 			if (!authorized)
 			{
 				result.returnType = ReturnType.AuthFail;
@@ -68,7 +66,6 @@ namespace UniShare
 			else
 			{
 				result.returnType = ReturnType.OperateFail;
-				result.description = "no image at " + imagePath;
 			}
 			Debug.Log(platform + " replies " + result.returnType);
 			OnCallBack?.Invoke(result);

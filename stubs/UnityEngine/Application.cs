@@ -10,38 +10,23 @@ namespace UnityEngine
 {
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0,
-		OSXPlayer = 1,
-		WindowsPlayer = 2,
-		WindowsEditor = 7,
-		IPhonePlayer = 8,
 		Android = 11,
 	}
 
 	public enum ScreenOrientation
 	{
-		Unknown = 0,
 		Portrait = 1,
-		PortraitUpsideDown = 2,
 		LandscapeLeft = 3,
-		LandscapeRight = 4,
-		AutoRotation = 5,
 	}
 
 	public enum FullScreenMovieControlMode
 	{
 		Full = 0,
-		Minimal = 1,
-		CancelOnInput = 2,
-		Hidden = 3,
 	}
 
 	public enum FullScreenMovieScalingMode
 	{
-		None = 0,
 		AspectFit = 1,
-		AspectFill = 2,
-		Fill = 3,
 	}
 
 	public static class Application
@@ -102,8 +87,7 @@ namespace UnityEngine
 			set
 			{
 				screenOrientation = value;
-				bool portrait = value == ScreenOrientation.Portrait || value == ScreenOrientation.PortraitUpsideDown;
-				if (portrait == (screenWidth > screenHeight))
+				if ((value == ScreenOrientation.Portrait) == (screenWidth > screenHeight))
 					(screenWidth, screenHeight) = (screenHeight, screenWidth);
 			}
 		}

@@ -22,11 +22,6 @@ namespace UnityEngine
 			get { return gameObject.audio; }
 		}
 
-		public GUIText guiText
-		{
-			get { return gameObject.guiText; }
-		}
-
 		public T GetComponent<T>() where T : Component
 		{
 			return gameObject.GetComponent<T>();
@@ -147,11 +142,6 @@ namespace UnityEngine
 				parentTransform = value;
 				value?.children.Add(this);
 			}
-		}
-
-		public int childCount
-		{
-			get { return children.Count; }
 		}
 
 		/// <summary>

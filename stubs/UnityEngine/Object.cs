@@ -9,11 +9,7 @@ namespace UnityEngine
 	[Flags]
 	public enum HideFlags
 	{
-		None = 0,
-		HideInHierarchy = 1,
-		HideInInspector = 2,
 		DontSave = 4,
-		NotEditable = 8,
 		HideAndDontSave = 13,
 	}
 
@@ -101,10 +97,6 @@ namespace UnityEngine
 
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
@@ -123,11 +115,6 @@ namespace UnityEngine
 		public bool activeInHierarchy
 		{
 			get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
-		}
-
-		public GameObject gameObject
-		{
-			get { return this; }
 		}
 
 		public AudioSource audio
