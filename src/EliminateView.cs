@@ -440,7 +440,8 @@ public class EliminateView : MonoBehaviour
 			}
 		}
 
-		// A replaced tile can make a new line with tiles already checked, so check once more.
+		// A replaced tile can make a new line with tiles already checked, so replace again until
+		// no line is left.
 		if(CanEliminate())
 		{
 			ReplaceMap();
