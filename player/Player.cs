@@ -61,17 +61,17 @@ public static class Player
 			case "swipe/4" when !numbers.Any(float.IsNaN):
 				Vector2 from = new Vector2(numbers[0], numbers[1]);
 				Vector2 to = new Vector2(numbers[2], numbers[3]);
-				Host.Frame(new[] { Finger(0, TouchPhase.Began, from, Vector2.zero) });
-				Host.Frame(new[] { Finger(0, TouchPhase.Moved, to, to - from) });
-				Host.Frame(new[] { Finger(0, TouchPhase.Ended, to, Vector2.zero) });
+				Host.Frame(new[] { Finger(TouchPhase.Began, from, Vector2.zero) });
+				Host.Frame(new[] { Finger(TouchPhase.Moved, to, to - from) });
+				Host.Frame(new[] { Finger(TouchPhase.Ended, to, Vector2.zero) });
 				break;
 			case "pinch/1" when !float.IsNaN(numbers[0]):
 				Vector2 centre = new Vector2(Screen.width / 2, Screen.height / 2);
 				Vector2 apart = new Vector2(Screen.width / 8 + Math.Max(0, -numbers[0] / 2), 0);
 				Vector2 spread = new Vector2(numbers[0] / 2, 0);
-				Host.Frame(new[] { Finger(0, TouchPhase.Began, centre - apart, Vector2.zero), Finger(1, TouchPhase.Began, centre + apart, Vector2.zero) });
-				Host.Frame(new[] { Finger(0, TouchPhase.Moved, centre - apart - spread, -spread), Finger(1, TouchPhase.Moved, centre + apart + spread, spread) });
-				Host.Frame(new[] { Finger(0, TouchPhase.Ended, centre - apart - spread, Vector2.zero), Finger(1, TouchPhase.Ended, centre + apart + spread, Vector2.zero) });
+				Host.Frame(new[] { Finger(TouchPhase.Began, centre - apart, Vector2.zero), Finger(TouchPhase.Began, centre + apart, Vector2.zero) });
+				Host.Frame(new[] { Finger(TouchPhase.Moved, centre - apart - spread, -spread), Finger(TouchPhase.Moved, centre + apart + spread, spread) });
+				Host.Frame(new[] { Finger(TouchPhase.Ended, centre - apart - spread, Vector2.zero), Finger(TouchPhase.Ended, centre + apart + spread, Vector2.zero) });
 				break;
 			case "back/0":
 				Host.Frame(null, KeyCode.Escape);
@@ -104,9 +104,9 @@ public static class Player
 			Host.Frame();
 	}
 
-	private static Touch Finger(int id, TouchPhase phase, Vector2 position, Vector2 delta)
+	private static Touch Finger(TouchPhase phase, Vector2 position, Vector2 delta)
 	{
-		return new Touch { fingerId = id, phase = phase, position = position, deltaPosition = delta };
+		return new Touch { phase = phase, position = position, deltaPosition = delta };
 	}
 
 	/// <summary>
