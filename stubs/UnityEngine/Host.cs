@@ -79,7 +79,6 @@ namespace UnityEngine
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
-		internal static int suspend;
 		internal static bool loading;
 		internal static long frameCount;
 		internal static string levelToLoad;
@@ -120,7 +119,6 @@ namespace UnityEngine
 			behaviours.Clear();
 			coroutines.Clear();
 			destroyQueue.Clear();
-			suspend = 0;
 			loading = false;
 			frameCount = 0;
 			levelToLoad = null;

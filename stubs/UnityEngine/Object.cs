@@ -70,17 +70,8 @@ namespace UnityEngine
 			GameObject source = component != null ? component.gameObject : original as GameObject;
 			if (source == null)
 				throw new ArgumentException("Instantiate needs a GameObject or a Component");
-			Host.suspend++;
-			GameObject copy;
-			try
-			{
-				copy = source.Copy(null);
-				copy.name = source.name + "(Clone)";
-			}
-			finally
-			{
-				Host.suspend--;
-			}
+			GameObject copy = source.Copy(null);
+			copy.name = source.name + "(Clone)";
 			Host.Wake(copy);
 			if (component == null)
 				return copy;
@@ -175,7 +166,7 @@ namespace UnityEngine
 		{
 			Component component = (Component)Activator.CreateInstance(type);
 			Attach(component);
-			if (component is MonoBehaviour mb && Host.suspend == 0 && !Host.loading && activeInHierarchy)
+			if (component is MonoBehaviour mb && !Host.loading && activeInHierarchy)
 				Host.WakeBehaviour(mb);
 			return component;
 		}
