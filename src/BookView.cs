@@ -154,6 +154,8 @@ public class BookView : MonoBehaviour
         Texture2D tex = new Texture2D(Screen.width, Screen.height);
         tex.ReadPixels(new Rect(0f, 0f, Screen.width, Screen.height), 0, 0, false);
         tex.Apply();
+		// The buttons come back once the screen is captured without them.
+		EnableAllBookViewButtons(true);
 
         byte[] bytes = tex.EncodeToPNG();		
         // The texture is destroyed once encoded, since each share creates a new full-screen
@@ -230,14 +232,11 @@ public class BookView : MonoBehaviour
 	
     private void WeiboOneKeyShare(GameObject go)
     {
-		// The coroutine only runs on to its first yield here, so the buttons are turned back on
-		// before the capture at the end of the frame.
+		// The buttons stay off until the capture at the end of the frame turns them back on.
 		EnableAllBookViewButtons(false);
 		
 		// 调用通用的进行一句话分享的方法
         StartCoroutine(CaptureCurrentScreenAndSend(UniShare.PlatformType.SinaWeibo));
-		
-		EnableAllBookViewButtons(true);
     }
 	
 	/// <summary>
@@ -265,8 +264,6 @@ public class BookView : MonoBehaviour
 		
 		// 调用通用的进行一句话分享的方法
         StartCoroutine(CaptureCurrentScreenAndSend(UniShare.PlatformType.TencentWeibo));
-		
-		EnableAllBookViewButtons(true);
 	}
 	
 	private void TencentOneKeyCallback(UniShare.ResponseResult res)

@@ -191,6 +191,8 @@ public class EliminateGame : MonoBehaviour
 		Texture2D tex = new Texture2D (Screen.width, Screen.height);
 		tex.ReadPixels (new Rect (0, 0, Screen.width, Screen.height), 0, 0, false);
 		tex.Apply ();//不加apply() 无效。readPixels是将像素点读取到纹理的缓存中，apply（）是将像素点真正应用到纹理中
+		// The buttons come back once the screen is captured without them.
+		EnableAllShareButtons(true);
 		
 		byte[] bytes = tex.EncodeToPNG();
 		// The texture is destroyed once encoded because only the PNG bytes are needed to write the
@@ -227,11 +229,9 @@ public class EliminateGame : MonoBehaviour
 	/// </summary>
 	void WeiboOneKeyShare(GameObject go)
 	{
-		// StartCoroutine returns at the first yield, so the buttons are re-enabled in the same
-		// frame, before the capture runs.
+		// The buttons stay off until the capture at the end of the frame turns them back on.
 		EnableAllShareButtons(false);
 		StartCoroutine(CaptureCurrentScreenAndSend(UniShare.PlatformType.Sina));
-		EnableAllShareButtons(true);
 	}
 	
 	/// <summary>
@@ -241,7 +241,6 @@ public class EliminateGame : MonoBehaviour
 	{
 		EnableAllShareButtons(false);
 		StartCoroutine(CaptureCurrentScreenAndSend(UniShare.PlatformType.Tencent));
-		EnableAllShareButtons(true);
 	}
 
 	/// <summary>

@@ -1,5 +1,7 @@
+using System.Collections;
 using System.IO;
 using System.Text.RegularExpressions;
+using UnityEngine;
 using Xunit;
 
 public class BookViewTests : Run
@@ -66,7 +68,19 @@ public class BookViewTests : Run
 	[Fact]
 	public void SharingCapturesTheScreenAndSharesItOncePerVisit()
 	{
-		string shared = Do("click BooksButton1", "click WeiboButton", "click TencentButton");
+		// A watcher started before the click looks at the end of its frame, just before the capture.
+		Do("click BooksButton1");
+		GameObject button = Find<BookView>().weiboButton;
+		bool shownAtCapture = true;
+		IEnumerator Watch()
+		{
+			yield return new WaitForEndOfFrame();
+			shownAtCapture = button.activeSelf;
+		}
+		Find<BookView>().StartCoroutine(Watch());
+		string shared = Do("click WeiboButton", "click TencentButton");
+		Assert.False(shownAtCapture);
+		Assert.True(button.activeSelf);
 		string picture = Path.Combine(persistent, "sharepicbuf.png");
 		Assert.Contains("SinaWeibo shares \"铁路同行小伙伴，分享铁路常识:\" with " + picture, shared);
 		Assert.Contains("TencentWeibo shares", shared);
