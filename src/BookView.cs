@@ -342,9 +342,9 @@ public class BookView : MonoBehaviour
 			
 			pageNumber.text = (page+1).ToString() + "/" + books.books[book].pagesCount.ToString();
 			pageNumberBar.numberOfSteps = books.books[book].pagesCount;			
-			// Maps the page to 0..1 on the slider; with 5 pages, page 2 gives 0.5. A book with one
-			// page divides by zero.
-			pageNumberBar.sliderValue = (float)(page)/(float)(books.books[book].pagesCount-1);
+			// Maps the page to 0..1 on the slider; with 5 pages, page 2 gives 0.5, and a book with
+			// one page stays at 0.
+			pageNumberBar.sliderValue = (float)(page)/Mathf.Max(1f, (float)(books.books[book].pagesCount-1));
 			pageTexture.Display(books.books[book].pages[page]);
 		}		
 	}		
