@@ -216,7 +216,7 @@ public class PuzzleDatabase : MonoBehaviour
 		puzzleLevels[0].puzzles[9].answers[1] = "儿童票";
 		puzzleLevels[0].puzzles[9].answers[2] = "学生票";
 		puzzleLevels[0].puzzles[9].answers[3] = "以上全是";
-		puzzleLevels[0].puzzles[9].correctAnswer = 1;
+		puzzleLevels[0].puzzles[9].correctAnswer = 3;
 		puzzleLevels[0].puzzles[9].hintString = "电话订票可购买多类车票";
 		
 
@@ -354,7 +354,7 @@ public class PuzzleDatabase : MonoBehaviour
 		puzzleLevels[2].puzzles[5].answers[1] = "列车长";
 		puzzleLevels[2].puzzles[5].answers[2] = "乘警";
 		puzzleLevels[2].puzzles[5].answers[3] = "乘务员";
-		puzzleLevels[2].puzzles[5].correctAnswer = 2;
+		puzzleLevels[2].puzzles[5].correctAnswer = 1;
 		puzzleLevels[2].puzzles[5].hintString = "在乘降所上车的学生在列车上购买学生票时\r\n列车长在减价优待凭证栏盖公章";
 		
 		puzzleLevels[2].puzzles[6].questionString = "网络购票和电话订票的\r\n车票预售期是几天";
@@ -533,7 +533,7 @@ public class PuzzleDatabase : MonoBehaviour
 		puzzleLevels[4].puzzles[7].answers[1] = "50条";
 		puzzleLevels[4].puzzles[7].answers[2] = "60条";
 		puzzleLevels[4].puzzles[7].answers[3] = "80条";
-		puzzleLevels[4].puzzles[7].correctAnswer = 1;
+		puzzleLevels[4].puzzles[7].correctAnswer = 0;
 		puzzleLevels[4].puzzles[7].hintString = "旅客最多可携带40条卷烟上车";
 
 		puzzleLevels[4].puzzles[8].questionString = "网络购票可使用";
@@ -805,7 +805,7 @@ public class PuzzleDatabase : MonoBehaviour
 		puzzleLevels[8].puzzles[0].answers[1] = "50条";
 		puzzleLevels[8].puzzles[0].answers[2] = "60条";
 		puzzleLevels[8].puzzles[0].answers[3] = "80条";
-		puzzleLevels[8].puzzles[0].correctAnswer = 1;
+		puzzleLevels[8].puzzles[0].correctAnswer = 0;
 		puzzleLevels[8].puzzles[0].hintString = "旅客最多可携带40条卷烟上车";
 
 		puzzleLevels[8].puzzles[1].questionString = "在乘降所上车的学生\r\n在列车上购买学生票时，\r\n是由谁在减价优待凭证\r\n相关栏内加盖名单？";
@@ -1065,7 +1065,7 @@ public class PuzzleDatabase : MonoBehaviour
 		puzzleLevels[11].puzzles[2].answers[2] = "3张单程票";
 		puzzleLevels[11].puzzles[2].answers[3] = "1张单程票";
 		puzzleLevels[11].puzzles[2].correctAnswer = 0;
-		puzzleLevels[11].puzzles[2].hintString = "在12306.cn购票\r\n网站购票时，一笔订\r\n单最多可以买\r\n1张单程票";
+		puzzleLevels[11].puzzles[2].hintString = "在12306.cn购票\r\n网站购票时，一笔订\r\n单最多可以买\r\n5张单程票";
 
 		puzzleLevels[11].puzzles[3].questionString = "网络购票后，用于\r\n购票的身份证件\r\n丢失了怎么办？";
 		puzzleLevels[11].puzzles[3].answers[0] = "凭订单号换取纸制车票";
@@ -1253,7 +1253,7 @@ public class PuzzleDatabase : MonoBehaviour
 		puzzleLevels[13].puzzles[5].answers[1] = "四种";
 		puzzleLevels[13].puzzles[5].answers[2] = "三种";
 		puzzleLevels[13].puzzles[5].answers[3] = "两种";
-		puzzleLevels[13].puzzles[5].correctAnswer = 2;
+		puzzleLevels[13].puzzles[5].correctAnswer = 3;
 		puzzleLevels[13].puzzles[5].hintString = "为了满足不同需求，\r\n我国高速铁路动车组\r\n目前有两种速度等级";
 		
 		puzzleLevels[13].puzzles[6].questionString = "请问李静服务台\r\n是哪个火车站的\r\n爱心服务台？";

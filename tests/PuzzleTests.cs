@@ -95,4 +95,15 @@ public class PuzzleTests : Run
 		Assert.True(database.puzzleLevels[19].isLocked);
 		Assert.False(database.puzzleLevels[0].isLocked);
 	}
+
+	[Fact]
+	public void TheHintedAnswersAreTheKeys()
+	{
+		PuzzleLevel[] levels = Find<PuzzleDatabase>().puzzleLevels;
+		foreach ((int level, int puzzle, string answer) in new[] { (0, 9, "以上全是"), (2, 5, "列车长"), (4, 7, "40条"), (8, 0, "40条"), (13, 5, "两种") })
+		{
+			Puzzle p = levels[level].puzzles[puzzle];
+			Assert.Equal(answer, p.answers[p.correctAnswer]);
+		}
+	}
 }
