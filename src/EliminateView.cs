@@ -63,7 +63,7 @@ public class EliminateView : MonoBehaviour
 	void Start ()
 	{
 		// Random seed
-		Random.seed = (int)(Time.deltaTime * 1000000);
+		Random.seed = System.Environment.TickCount;
 	}
 	
 	// Update is called once per frame
