@@ -203,12 +203,12 @@ public class EliminateGame : MonoBehaviour
 			File.Delete(localSharePicPath);
 		}
 		File.WriteAllBytes(localSharePicPath, bytes);
-		if(pType == UniShare.PlatformType.Sina)
+		if(pType == UniShare.PlatformType.SinaWeibo)
 		{
 			string message = "铁路同行小伙伴，分享游戏《铁路物语》成绩:";
 			SinaWeibo.instance.ShareWithImage(message,localSharePicPath, 0, 0, string.Empty);
 		}
-		else if(pType == UniShare.PlatformType.Tencent)
+		else if(pType == UniShare.PlatformType.TencentWeibo)
 		{
 			string message = "铁路同行小伙伴，分享游戏《铁路物语》成绩:";
 			TencentWeibo.instance.ShareWithImage(message,localSharePicPath, 0, 0, string.Empty);
@@ -231,7 +231,7 @@ public class EliminateGame : MonoBehaviour
 	{
 		// The buttons stay off until the capture at the end of the frame turns them back on.
 		EnableAllShareButtons(false);
-		StartCoroutine(CaptureCurrentScreenAndSend(UniShare.PlatformType.Sina));
+		StartCoroutine(CaptureCurrentScreenAndSend(UniShare.PlatformType.SinaWeibo));
 	}
 	
 	/// <summary>
@@ -240,7 +240,7 @@ public class EliminateGame : MonoBehaviour
 	void TencentOneKeyShare(GameObject go)
 	{
 		EnableAllShareButtons(false);
-		StartCoroutine(CaptureCurrentScreenAndSend(UniShare.PlatformType.Tencent));
+		StartCoroutine(CaptureCurrentScreenAndSend(UniShare.PlatformType.TencentWeibo));
 	}
 
 	/// <summary>
@@ -250,7 +250,7 @@ public class EliminateGame : MonoBehaviour
 	{
 		// An Authorized_Failed reply restarts authorization, and a successful auth then shares
 		// again through AuthCallbackT.
-		if(res.returnType == UniShare.ReturnType.Authorized_Failed)
+		if(res.returnType == UniShare.ReturnType.AuthFail)
 		{
 			ApplyTencentAuth(null);
 		}
@@ -261,7 +261,7 @@ public class EliminateGame : MonoBehaviour
 	/// <param name="res">Res.</param>
 	void WeiboOneKeyShareCallback (UniShare.ResponseResult res)
 	{
-		if(res.returnType == UniShare.ReturnType.Authorized_Failed)
+		if(res.returnType == UniShare.ReturnType.AuthFail)
 		{
 			ApplyWeiboAuth(null);
 		}

@@ -247,7 +247,7 @@ public class EliminateTests : Run
 		Assert.Contains("TencentWeibo replies OperateSuccess", shared);
 		Assert.True(File.Exists(picture));
 
-		// An unauthorized share is answered Authorized_Failed: the game authorizes, then shares.
+		// An unauthorized share is answered AuthFail: the game authorizes, then shares.
 		TencentWeibo.instance.authorized = false;
 		TencentWeibo.instance.ShareWithImage("text", picture, 0, 0, string.Empty);
 		string retried = Do("wait 0.1");

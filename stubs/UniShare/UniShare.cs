@@ -9,8 +9,6 @@ namespace UniShare
 	{
 		SinaWeibo,
 		TencentWeibo,
-		Sina = SinaWeibo,
-		Tencent = TencentWeibo,
 	}
 
 	public enum ReturnType
@@ -18,7 +16,6 @@ namespace UniShare
 		OperateSuccess,
 		OperateFail,
 		AuthFail,
-		Authorized_Failed = AuthFail,
 	}
 
 	public class ResponseResult
