@@ -171,13 +171,13 @@ public class BookView : MonoBehaviour
 		
 		if(pType == UniShare.PlatformType.SinaWeibo)
 		{
-            string msstr = "铁路同行小伙伴，分享铁路常识:";
-            SinaWeibo.instance.ShareWithImage(msstr, localSharePicPath, 0f, 0f, string.Empty);
+            string message = "铁路同行小伙伴，分享铁路常识:";
+            SinaWeibo.instance.ShareWithImage(message, localSharePicPath, 0f, 0f, string.Empty);
 		}
 		else if(pType == UniShare.PlatformType.TencentWeibo)
 		{
-			string msstr = "铁路同行小伙伴，分享铁路常识:";
-			TencentWeibo.instance.ShareWithImage(msstr, localSharePicPath, 0f, 0f, string.Empty);
+			string message = "铁路同行小伙伴，分享铁路常识:";
+			TencentWeibo.instance.ShareWithImage(message, localSharePicPath, 0f, 0f, string.Empty);
 		}
 	}
 	

@@ -123,8 +123,8 @@ public class EliminateGame : MonoBehaviour
 
 		// These four subscriptions are removed in OnDestroy; without that, the shared singletons
 		// would keep calling back into a destroyed component.
-		SinaWeibo.instance.OnOauthCallBack += AuthCallbackS;
-		TencentWeibo.instance.OnOauthCallBack += AuthCallbackT;
+		SinaWeibo.instance.OnOauthCallBack += WeiboAuthCallback;
+		TencentWeibo.instance.OnOauthCallBack += TencentAuthCallback;
 
 		SinaWeibo.instance.OnCallBack += WeiboOneKeyShareCallback;
 		TencentWeibo.instance.OnCallBack += TencentOneKeyShareCallback;
@@ -135,8 +135,8 @@ public class EliminateGame : MonoBehaviour
 	/// </summary>
 	void OnDestroy()
 	{
-		SinaWeibo.instance.OnOauthCallBack -= AuthCallbackS;
-		TencentWeibo.instance.OnOauthCallBack -= AuthCallbackT;
+		SinaWeibo.instance.OnOauthCallBack -= WeiboAuthCallback;
+		TencentWeibo.instance.OnOauthCallBack -= TencentAuthCallback;
 
 		SinaWeibo.instance.OnCallBack -= WeiboOneKeyShareCallback;
 		TencentWeibo.instance.OnCallBack -= TencentOneKeyShareCallback;
@@ -249,7 +249,7 @@ public class EliminateGame : MonoBehaviour
 	void TencentOneKeyShareCallback(UniShare.ResponseResult res)
 	{
 		// An Authorized_Failed reply restarts authorization, and a successful auth then shares
-		// again through AuthCallbackT.
+		// again through TencentAuthCallback.
 		if(res.returnType == UniShare.ReturnType.AuthFail)
 		{
 			ApplyTencentAuth(null);
@@ -282,7 +282,7 @@ public class EliminateGame : MonoBehaviour
 	/// </summary>
 	/// <param name="pType">P type.</param>
 	/// <param name="success">If set to <c>true</c> success.</param>
-	private void AuthCallbackS(UniShare.PlatformType pType, bool success)
+	private void WeiboAuthCallback(UniShare.PlatformType pType, bool success)
 	{
 		if(success)
 		{
@@ -299,7 +299,7 @@ public class EliminateGame : MonoBehaviour
 	/// </summary>
 	/// <param name="pType">P type.</param>
 	/// <param name="success">If set to <c>true</c> success.</param>
-	private void AuthCallbackT(UniShare.PlatformType pType, bool success)
+	private void TencentAuthCallback(UniShare.PlatformType pType, bool success)
 	{
 		if(success)
 		{
@@ -457,9 +457,9 @@ public class EliminateGame : MonoBehaviour
 		else	// 正计时
 		{
 			// A timeOut of 0 or less counts up instead; for example 75.9 seconds shows as "01:15".
-			int playiningTimeCel = (int)playingTime;
-			int min = playiningTimeCel / 60;
-			int sec = playiningTimeCel % 60;
+			int playingSeconds = (int)playingTime;
+			int min = playingSeconds / 60;
+			int sec = playingSeconds % 60;
 			playingTimeLabel.text = min.ToString("00") + ":" + sec.ToString("00");
 		}
 	}
@@ -672,9 +672,9 @@ public class EliminateGame : MonoBehaviour
 		ExtendedGameObject.GetChild(goEliminateView, "Background4").GetComponent<MeshRenderer>().materials[0].mainTexture = bg4[levelGroup];
 	}
 
-	public void SwitchTrain(int TrainIndex)
+	public void SwitchTrain(int trainIndex)
 	{
-		ExtendedGameObject.GetChild(goEliminateView, "Train").GetComponent<MeshRenderer>().materials[0].mainTexture = trainInGame[TrainIndex];
+		ExtendedGameObject.GetChild(goEliminateView, "Train").GetComponent<MeshRenderer>().materials[0].mainTexture = trainInGame[trainIndex];
 	}
 
 	public void Play()
