@@ -82,10 +82,9 @@ public class BookView : MonoBehaviour
 		{
 			if(Input.touches[0].phase == TouchPhase.Began)
 			{
-				Vector2 pos = Input.touches[0].position;				
 				// The start point of the swipe is kept across frames so the end of the swipe is
 				// measured against it.
-				touchPosition = pos;
+				touchPosition = Input.touches[0].position;
 			}
 			
 			// While zoomed in, a one-finger drag pans the texture instead of turning pages.
@@ -344,7 +343,7 @@ public class BookView : MonoBehaviour
 			pageNumberBar.numberOfSteps = books.books[book].pagesCount;			
 			// Maps the page to 0..1 on the slider; with 5 pages, page 2 gives 0.5, and a book with
 			// one page stays at 0.
-			pageNumberBar.sliderValue = (float)(page)/Mathf.Max(1f, (float)(books.books[book].pagesCount-1));
+			pageNumberBar.sliderValue = page/Mathf.Max(1f, books.books[book].pagesCount-1);
 			pageTexture.Display(books.books[book].pages[page]);
 		}		
 	}		

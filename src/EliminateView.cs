@@ -184,9 +184,7 @@ public class EliminateView : MonoBehaviour
 				if(Input.touches[0].phase == TouchPhase.Ended ||
 				   Input.touches[0].phase == TouchPhase.Canceled)
 				{
-					EliminateIco eliminateIco = icoMap[currentIndexX][currentIndexY].GetComponent<EliminateIco>();
-					
-					eliminateIco.Unselected();
+					icoMap[currentIndexX][currentIndexY].Unselected();
 					
 					Vector2 touchMoveVector = Input.touches[0].position - touchPosition;
 
@@ -264,9 +262,7 @@ public class EliminateView : MonoBehaviour
 					currentIndexX = indexX;
 					currentIndexY = indexY;
 
-					EliminateIco eliminateIco = icoMap[currentIndexX][currentIndexY].GetComponent<EliminateIco>();
-
-					eliminateIco.Selected();
+					icoMap[currentIndexX][currentIndexY].Selected();
 					
 					selected = true;
 				}
@@ -589,9 +585,7 @@ public class EliminateView : MonoBehaviour
 			{
 				if(markMap[i][j])
 				{
-					EliminateIco eliminateIco = icoMap[i][j].GetComponent<EliminateIco>();
-					
-					eliminateIco.Hide();
+					icoMap[i][j].Hide();
 
 					// Plays one sound per cleared cell, so larger clears stack the sound.
 					audio.PlayOneShot(eliminateSound);
@@ -608,9 +602,7 @@ public class EliminateView : MonoBehaviour
 			{
 				markMap[i][j] = true;
 				
-				EliminateIco eliminateIco = icoMap[i][j].GetComponent<EliminateIco>();
-				
-				eliminateIco.Hide();
+				icoMap[i][j].Hide();
 			}
 		}
 	}
@@ -664,12 +656,10 @@ public class EliminateView : MonoBehaviour
 	{
 		Vector3 v = Vector3.zero;
 
-		float ICO_SIZE = EliminateIco.ICO_SIZE;
-
-		v.x = ICO_SIZE * (0.5f + i - MAP_SIZE_X / 2f);
+		v.x = EliminateIco.ICO_SIZE * (0.5f + i - MAP_SIZE_X / 2f);
 		// Row 0 sits at -MAP_SIZE_Y * ICO_SIZE, so the grid hangs below the parent's origin;
 		// Screen2IndexY must use the matching offset.
-		v.y = ICO_SIZE * (j - MAP_SIZE_Y);
+		v.y = EliminateIco.ICO_SIZE * (j - MAP_SIZE_Y);
 
 		return v;
 	}
@@ -677,29 +667,25 @@ public class EliminateView : MonoBehaviour
 	// 屏幕坐标的x转化为coor的indexX
 	public static int Screen2IndexX(float x)
 	{
-		float ICO_SIZE = EliminateIco.ICO_SIZE;
-		
 		// Screen.width / 2 and Screen.height / 2 are integer divisions, so odd sizes lose half a
 		// pixel before scaling to units of half the screen height.
 		x -= Screen.width / 2;
 		x /= Screen.height / 2;
 		
-		x += ICO_SIZE * (MAP_SIZE_X / 2f) * 1;
+		x += EliminateIco.ICO_SIZE * (MAP_SIZE_X / 2f);
 
-		return Mathf.FloorToInt(x / ICO_SIZE);
+		return Mathf.FloorToInt(x / EliminateIco.ICO_SIZE);
 	}
 	
 	// 屏幕坐标的y转化为coor的indexY
 	public static int Screen2IndexY(float y)
 	{		
-		float ICO_SIZE = EliminateIco.ICO_SIZE;
-		
 		y -= Screen.height / 2;
 		y /= Screen.height / 2;
 		
-		y += ICO_SIZE * (MAP_SIZE_Y + 0.5f) * 1;
+		y += EliminateIco.ICO_SIZE * (MAP_SIZE_Y + 0.5f);
 
-		return Mathf.FloorToInt(y / ICO_SIZE);
+		return Mathf.FloorToInt(y / EliminateIco.ICO_SIZE);
 	}
 
 	public static int RandomIcoType()

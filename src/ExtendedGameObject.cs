@@ -11,7 +11,7 @@ public static class ExtendedGameObject
 	public static T AddUniqueComponent<T>(this GameObject go) where T : Component
     {
         T t = go.GetComponent<T>();
-        if (t == null) return go.AddComponent<T>() as T;
+        if (t == null) return go.AddComponent<T>();
         return t;
     }
 	

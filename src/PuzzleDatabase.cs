@@ -45,7 +45,7 @@ public class PuzzleDatabase : MonoBehaviour
 			int isLocked = PlayerPrefs.GetInt("PuzzleLevelLock" + i.ToString(), 1);
 			// Any positive stored value counts as locked; 0 or a negative value counts as
 			// unlocked.
-			puzzleLevels[i].isLocked = isLocked > 0 ? true : false;
+			puzzleLevels[i].isLocked = isLocked > 0;
 		}
 	}
 

@@ -150,7 +150,7 @@ public class PuzzleGame : MonoBehaviour
 		int second = secondsLeft%60;
 		
 		playingTimeLabel.text = "Time: " + minute.ToString ("00") + ":" + second.ToString ("00");
-		playingTimeBar.sliderValue = (float)secondsLeft/timeOut;
+		playingTimeBar.sliderValue = secondsLeft/timeOut;
 	}
 	
 	void DisplayPuzzleNumber ()
@@ -166,10 +166,8 @@ public class PuzzleGame : MonoBehaviour
         // unchanged.
         if (index < currentTestPuzzles.Length)
         {
-		this.currentPuzzle = index;
-		// This local hides the currentPuzzle field; the field was already set to the index.
-		Puzzle currentPuzzle = currentTestPuzzles[this.currentPuzzle];
-		puzzleView.DisplayPuzzle (currentPuzzle);
+		currentPuzzle = index;
+		puzzleView.DisplayPuzzle (currentTestPuzzles[currentPuzzle]);
 		DisplayPuzzleNumber ();
 		}
 	}
