@@ -100,7 +100,7 @@ public class PuzzleDatabase : MonoBehaviour
 		// The size 20 here and the 10 questions and 4 answers below must match the fixed indices
 		// used in the content and in the mixing loop at the end.
 		puzzleLevels = new PuzzleLevel[20];
-		for(int i = 0; i < 20; i++)
+		for(int i = 0; i < puzzleLevelsCount; i++)
 		{
 			puzzleLevels[i] = new PuzzleLevel();
 			// Every level holds exactly 10 puzzles, which equals testPuzzlesCount below.
@@ -113,7 +113,7 @@ public class PuzzleDatabase : MonoBehaviour
 			// All ten questions of a level are used in a test.
 			puzzleLevels[i].testPuzzlesCount = 10;
 
-			for(int j=0;j<10;j++)
+			for(int j=0;j<puzzleLevels[i].puzzlesCount;j++)
 			{
 				// For levels 16 to 19 these placeholder puzzles are replaced at the end by puzzles
 				// taken from earlier levels.
@@ -126,7 +126,7 @@ public class PuzzleDatabase : MonoBehaviour
 				// array.
 				puzzleLevels[i].puzzles[j].answers = new string[4];
 				
-				for(int k=0;k<4;k++)
+				for(int k=0;k<puzzleLevels[i].puzzles[j].answersCount;k++)
 				{
 					// Fills each answer so no slot is null before the content below overwrites it.
 					puzzleLevels[i].puzzles[j].answers[k] = string.Empty;
@@ -1468,13 +1468,13 @@ public class PuzzleDatabase : MonoBehaviour
 		// Fills the four mixed levels 16, 17, 18 and 19 from the levels already built above.
 		// Running this before the content for levels 0 to 15 was set would copy the empty
 		// placeholders.
-		for( int i = 16; i < 20; ++i )
+		for( int i = 16; i < puzzleLevelsCount; ++i )
 		{
 			// Restarts the question order for every mixed level, so each one walks
 			// oldQuestionSequence from slot 1 again.
 			levelCount = 0;
 
-			for( int j = 0; j < 10; ++j )
+			for( int j = 0; j < puzzleLevels[i].puzzlesCount; ++j )
 			{
 				// Stores the same Puzzle reference as the source level rather than building a new
 				// one. A change made through the mixed level is therefore seen in the source level
